@@ -31,7 +31,7 @@ public abstract class Scene : IDisposable
 		Directory.SetCurrentDirectory(folder);
 	}
 
-	public void Dispose() => Assert.Empty(UnityEngine.Debug.errors);
+	public void Dispose() => Assert.True(UnityEngine.Debug.errors.Count == 0, string.Join("\n", UnityEngine.Debug.errors));
 
 	// An object of the scene being built; it wakes when Open runs (unless the scene holds it inactive).
 	protected GameObject Make(string name, float x = 0, float y = 0, string tag = "Untagged", GameObject parent = null, bool active = true)
@@ -99,4 +99,23 @@ public abstract class Scene : IDisposable
 	protected static AudioClip Clip(string name, float length = 0.5f) => new AudioClip(name, length);
 
 	protected static string[] Lines(string prefix, int count = 11) => Enumerable.Range(0, count).Select(i => prefix + i).ToArray();
+
+	// Every string list of a translation script gets its language's lines, named after the field: german0, german1, ...
+	protected static void Translate(object script, int count = 40)
+	{
+		foreach (var f in script.GetType().GetFields().Where(f => f.FieldType == typeof(string[]) && f.GetValue(script) == null))
+			f.SetValue(script, Lines(f.Name, count));
+	}
+
+	protected (CameraFilterPack_Color_Chromatic_Aberration, CameraFilterPack_TV_ARCADE, CameraFilterPack_TV_Distorted) Filters(GameObject camera) =>
+		(camera.AddComponent<CameraFilterPack_Color_Chromatic_Aberration>(), camera.AddComponent<CameraFilterPack_TV_ARCADE>(), camera.AddComponent<CameraFilterPack_TV_Distorted>());
+
+	protected GameObject Camera(float x = 0, float y = 0)
+	{
+		var camera = Make("Main Camera", x, y, "MainCamera");
+		camera.AddComponent<Camera>();
+		camera.AddComponent<AudioSource>();
+		camera.AddComponent<Camera_Controller>();
+		return camera;
+	}
 }
