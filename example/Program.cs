@@ -18,15 +18,18 @@ public static class TitleScene
 		return go;
 	}
 
-	// Boots the game (Data_Settings and Steam, kept across loads), loads Title_Screen and builds its objects.
-	public static Title_Screen Build(params string[] scoreTranslations)
+	// Boots the game (Data_Settings and Steam, kept across loads) and loads Title_Screen.
+	public static void Boot()
 	{
 		new GameObject("Data_Settings").AddComponent<Data_Settings>();
 		new GameObject("SteamManager").AddComponent<SteamManager>();
 		EngineHost.Frame();
 		SceneManager.LoadScene("Title_Screen");
 		EngineHost.Frame();
+	}
 
+	public static Title_Screen Build(params string[] scoreTranslations)
+	{
 		var camera = new GameObject("Main Camera") { tag = "MainCamera" };
 		camera.SetActive(false);
 		camera.AddComponent<Camera>();
@@ -63,6 +66,7 @@ static class Program
 {
 	static void Main()
 	{
+		TitleScene.Boot();
 		var screen = TitleScene.Build();
 		Show(screen);
 
