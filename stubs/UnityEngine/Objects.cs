@@ -44,6 +44,8 @@ namespace UnityEngine
 			return (T)map[original];
 		}
 
+		public static T[] FindObjectsOfType<T>() where T : Component => EngineHost.Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
+
 		internal Object ShallowCopy() => (Object)MemberwiseClone();
 	}
 

@@ -32,9 +32,16 @@ public abstract class Stage : Scene
 	// A pool of inactive shots under the player, each a plain object unless the test gives it a script.
 	GameObject[] Pool(string name, int count) => Enumerable.Range(0, count).Select(i => Make(name + i, parent: player, active: false)).ToArray();
 
+	// The first stage of a test boots the game; a later one is loaded as the next scene.
 	protected void BuildStage(bool tutorial = false, bool steam = true)
 	{
-		Boot(steam);
+		if (GameObject.Find("Data_Settings") == null)
+			Boot(steam);
+		else
+		{
+			UnityEngine.SceneManagement.SceneManager.LoadScene("Stage");
+			EngineHost.Frame();
+		}
 		camera = Camera();
 		camera.GetComponent<AudioSource>().clip = Clip("music", 60);
 		Floor(0, -0.1f, 20, 0.2f);
@@ -112,10 +119,51 @@ public abstract class Stage : Scene
 		EngineHost.Run(0.5f);
 	}
 
-	protected void Hit(GameObject target, string tag, float w = 0.1f, float h = 0.1f)
+
+	// The player's shots as the scene holds them: each pooled shot with its script, tag, animator and trigger box.
+	protected void Arm()
 	{
-		Trigger(tag, target.transform.position.x, target.transform.position.y, w, h);
+		var spot = Make("ShotSpot", 0.08f, 0.1f, parent: player);
+		void Shot<T>(GameObject shot, string tag, float size = 0.05f) where T : MonoBehaviour, new()
+		{
+			shot.tag = tag;
+			shot.AddComponent<Animator>();
+			Box(shot, size, size, true);
+			var script = shot.AddComponent<T>();
+			Set(script, "player", player);
+			Set(script, "startSpot", typeof(T) == typeof(Green_Bomb) ? spot : spot.transform);
+		}
+		foreach (var shot in combat.normal)
+			Shot<Normal_Bullet>(shot, "P_Normal");
+		foreach (var shot in combat.normalPlus)
+			Shot<Normal_Bullet>(shot, "P_Plus");
+		foreach (var shot in combat.blueBullet)
+			Shot<Blue_Bullet>(shot, "P_Blue");
+		foreach (var shot in combat.redBullet)
+			Shot<Red_Bullet>(shot, "P_Red");
+		foreach (var bomb in combat.greenBullet)
+		{
+			Shot<Green_Bomb>(bomb, "P_Green");
+			bomb.AddComponent<Rigidbody2D>();
+			var explosion = Make("Explosion", tag: "G_Bomb_Explosion", parent: bomb, active: false);
+			Box(explosion, 0.3f, 0.3f, true);
+			explosion.AddComponent<Green_Explosion_Off>().respectiveBomb = bomb;
+			var script = bomb.GetComponent<Green_Bomb>();
+			(script.explosionBox, script.jumpForce, script.directionForce) = (explosion, 1f, 0.5f);
+		}
+		combat.yellowSonar.tag = "Sonar";
+		Box(combat.yellowSonar, 0.6f, 0.6f, true);
+		var sonar = combat.yellowSonar.AddComponent<Yellow_Sonar>();
+		(sonar.player, sonar.startSpot) = (player, spot.transform);
+	}
+
+	// A shot, explosion or sonar of the given tag overlapping the target for one physics step, then gone.
+	protected void Hit(GameObject target, string tag, float w = 0.05f, float h = 0.05f)
+	{
+		var shot = Trigger(tag, target.transform.position.x, target.transform.position.y, w, h);
 		Open();
+		EngineHost.Frame();
+		Object.Destroy(shot);
 		EngineHost.Frame();
 	}
 }
