@@ -135,6 +135,8 @@ namespace UnityEngine
 				for (int axis = 0; axis < 2; axis++)
 				{
 					float step = (axis == 0 ? body.velocity.x : body.velocity.y) * dt;
+					if (step == 0)
+						continue;
 					Vector3 p = body.transform.position;
 					body.transform.position = axis == 0 ? new Vector3(p.x + step, p.y, p.z) : new Vector3(p.x, p.y + step, p.z);
 					foreach (var s in solids.Where(s => Overlap(own, s)))

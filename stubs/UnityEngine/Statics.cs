@@ -45,7 +45,8 @@ namespace UnityEngine
 	{
 		public static Vector2 gravity = new Vector2(0, -9.81f);
 
-		// The nearest enabled box of an active object on a layer in the mask along the ray (a box holding the origin is hit at 0).
+		// The nearest enabled box of an active object on a layer in the mask along the ray (a box holding the origin is hit at 0;
+		// a ray running along a box's edge misses it).
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
 		{
 			Vector2 d = direction.normalized;
@@ -67,7 +68,7 @@ namespace UnityEngine
 		static bool Slab(float o, float d, float min, float max, ref float near, ref float far)
 		{
 			if (Math.Abs(d) < 1e-9f)
-				return o >= min && o <= max;
+				return o > min && o < max;
 			float t1 = (min - o) / d, t2 = (max - o) / d;
 			near = Math.Max(near, Math.Min(t1, t2));
 			far = Math.Min(far, Math.Max(t1, t2));

@@ -44,7 +44,7 @@ public abstract class Stage : Scene
 		}
 		camera = Camera();
 		camera.GetComponent<AudioSource>().clip = Clip("music", 60);
-		Floor(0, -0.1f, 20, 0.2f);
+		Floor(0, -0.1f, 20, 0.2f).tag = "Foreground";
 
 		timerObject = Text("Timer", "500");
 		timer = timerObject.AddComponent<Timer_Controller>();
