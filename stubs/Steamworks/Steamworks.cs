@@ -10,10 +10,10 @@ namespace Steamworks
 	public struct SteamAPICall_t { public ulong m_SteamAPICall; }
 	public struct SteamLeaderboard_t { public ulong m_SteamLeaderboard; }
 
-	public enum ELeaderboardUploadScoreMethod { k_ELeaderboardUploadScoreMethodNone, k_ELeaderboardUploadScoreMethodKeepBest, k_ELeaderboardUploadScoreMethodForceUpdate }
+	public enum ELeaderboardUploadScoreMethod { k_ELeaderboardUploadScoreMethodKeepBest }
 
 	public struct LeaderboardFindResult_t { public SteamLeaderboard_t m_hSteamLeaderboard; public byte m_bLeaderboardFound; }
-	public struct LeaderboardScoreUploaded_t { public byte m_bSuccess; public SteamLeaderboard_t m_hSteamLeaderboard; public int m_nScore; public byte m_bScoreChanged; }
+	public struct LeaderboardScoreUploaded_t { public byte m_bSuccess; public int m_nScore; }
 
 	public static class SteamAPI
 	{
@@ -91,11 +91,11 @@ namespace Steamworks
 			SteamAPI.Check();
 			int i = (int)hSteamLeaderboard.m_SteamLeaderboard - 1;
 			if (i < 0 || i >= boards.Count)
-				return SteamAPI.Answer(new LeaderboardScoreUploaded_t { m_hSteamLeaderboard = hSteamLeaderboard, m_nScore = nScore });
-			bool better = eLeaderboardUploadScoreMethod != ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest || nScore > boards[i].score;
-			if (better)
+				return SteamAPI.Answer(new LeaderboardScoreUploaded_t { m_nScore = nScore });
+			// The only method the game asks for keeps the best score.
+			if (nScore > boards[i].score)
 				boards[i] = (boards[i].name, nScore);
-			return SteamAPI.Answer(new LeaderboardScoreUploaded_t { m_bSuccess = 1, m_hSteamLeaderboard = hSteamLeaderboard, m_nScore = nScore, m_bScoreChanged = (byte)(better ? 1 : 0) });
+			return SteamAPI.Answer(new LeaderboardScoreUploaded_t { m_bSuccess = 1, m_nScore = nScore });
 		}
 
 		// Host side: the score a leaderboard holds, or null when it holds none.

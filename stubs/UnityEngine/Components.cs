@@ -94,20 +94,19 @@ namespace UnityEngine
 	public class BoxCollider2D : Collider2D
 	{
 		public Vector2 size = Vector2.one;
-		public Vector2 offset;
 	}
 
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
 		public bool isKinematic;
-		public float gravityScale = 1f, mass = 1f;
+		public float gravityScale = 1f;
 
 		// Forces do not move a kinematic body, as in Unity.
 		public void AddForce(Vector2 force, ForceMode2D mode)
 		{
 			if (!isKinematic)
-				velocity += mode == ForceMode2D.Impulse ? force * (1f / mass) : force * (Time.deltaTime / mass);
+				velocity += mode == ForceMode2D.Impulse ? force : force * Time.deltaTime;
 		}
 	}
 }

@@ -109,7 +109,7 @@ namespace UnityEngine
 
 		internal static void Bounds(BoxCollider2D box, out Vector2 min, out Vector2 max)
 		{
-			Vector2 c = (Vector2)box.transform.position + box.offset;
+			Vector2 c = box.transform.position;
 			min = new Vector2(c.x - box.size.x / 2, c.y - box.size.y / 2);
 			max = new Vector2(c.x + box.size.x / 2, c.y + box.size.y / 2);
 		}
