@@ -237,9 +237,7 @@ public class ShotTests : Stage
 		Open();
 		EngineHost.Run(0.6f);
 		Assert.True(controller.playerImmunityShiny.activeSelf);
-		var spikes = Trigger("Spikes", player.transform.position.x, 0.08f);
-		Open();
-		EngineHost.Run(6f);
+		var spikes = Touch("Spikes", 6f);
 		Assert.False(Player_Controller.playerDead);
 		EngineHost.Run(1.1f);
 		Assert.True(Player_Controller.playerDead);

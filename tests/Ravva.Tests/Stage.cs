@@ -105,6 +105,15 @@ public abstract class Stage : Scene
 		Translate(hud);
 	}
 
+	// A trigger of the given tag where the player stands, then the given time of play.
+	protected GameObject Touch(string tag, float seconds)
+	{
+		var zone = Trigger(tag, player.transform.position.x, player.transform.position.y);
+		Open();
+		EngineHost.Run(seconds);
+		return zone;
+	}
+
 	// The stage's clips: the fade calls StageReady, the ready sign PlayerActive, the player's entrance GameStarted.
 	protected void Play()
 	{

@@ -81,9 +81,7 @@ public class StageTests : Stage
 	{
 		BuildStage();
 		Play();
-		var spikes = Trigger("Spikes", 0, 0.08f);
-		Open();
-		EngineHost.Run(0.1f);
+		var spikes = Touch("Spikes", 0.1f);
 		Assert.True(Player_Controller.playerDead);
 		Assert.False(timer.timeActive);
 		Object.Destroy(spikes);
@@ -155,9 +153,7 @@ public class StageTests : Stage
 		Play();
 		timer.timerDown = 120.5f;
 		Score_Controller.currentScoreTotal = 1000;
-		Trigger("Exit", 0, 0.08f);
-		Open();
-		EngineHost.Run(0.1f);
+		Touch("Exit", 0.1f);
 		Assert.Equal(25000, Score_Controller.currentScoreTotal);
 		Assert.Equal("perfectBonusText0120 x 200 = 24000", controller.timerBonusIcon.GetComponent<TextMesh>().text);
 		Assert.Equal("0025000", score.currentScore.GetComponent<TextMesh>().text);
@@ -185,9 +181,7 @@ public class StageTests : Stage
 		Play();
 		controller.perfect = false;
 		timer.timerDown = 120.5f;
-		Trigger("Secret_Exit", 0, 0.08f);
-		Open();
-		EngineHost.Run(0.1f);
+		Touch("Secret_Exit", 0.1f);
 		Assert.Equal(6000, Score_Controller.currentScoreTotal);
 		fade.SendMessage("StatusFinishCheck");
 		EngineHost.Frame();
@@ -198,9 +192,7 @@ public class StageTests : Stage
 		Score_Controller.currentScoreTotal = 1000;
 		Play();
 		timer.timerDown = 10.5f;
-		Trigger("Secret_Exit_2", 0, 0.08f);
-		Open();
-		EngineHost.Run(1.1f);
+		Touch("Secret_Exit_2", 1.1f);
 		Assert.Equal(6000, Score_Controller.currentScoreTotal);
 		fade.SendMessage("StatusFinishCheck");
 		EngineHost.Frame();
@@ -232,9 +224,7 @@ public class StageTests : Stage
 
 		BuildStage();
 		Play();
-		Trigger("Red_Zone", 0, 0.08f);
-		Open();
-		EngineHost.Run(0.1f);
+		Touch("Red_Zone", 0.1f);
 		Assert.Equal("Title_Screen", Loaded);
 	}
 
