@@ -62,7 +62,7 @@ namespace UnityEngine
 			Swap(Input.keysDown, Input.keysNext);
 
 			foreach (var b in Running())
-				if (!b.started && b.enabled && b.gameObject.activeInHierarchy)
+				if (!b.started && Runs(b))
 				{
 					b.started = true;
 					Call(b, "Start", null);
@@ -70,12 +70,13 @@ namespace UnityEngine
 			if (Time.timeScale > 0)
 			{
 				foreach (var b in Running())
-					Call(b, "FixedUpdate", null);
+					if (b.started && Runs(b))
+						Call(b, "FixedUpdate", null);
 				Physics();
 				Triggers();
 			}
 			foreach (var b in Running())
-				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
+				if (b.started && Runs(b))
 					Call(b, "Update", null);
 			foreach (var i in invokes.Where(i => i.due <= Time.time).ToList())
 				if (invokes.Remove(i) && !Call(i.owner, i.method, null))
@@ -100,6 +101,9 @@ namespace UnityEngine
 		static void Swap<T>(HashSet<T> now, HashSet<T> next) { now.Clear(); now.UnionWith(next); next.Clear(); }
 
 		internal static IEnumerable<GameObject> Live() => objects.Where(g => !g.destroyed && !g.transform.Root.gameObject.asset);
+
+		// A script still enabled on an active object, after what earlier scripts did this frame.
+		static bool Runs(MonoBehaviour b) => b.enabled && b.gameObject.activeInHierarchy && !b.destroyed;
 
 		static List<MonoBehaviour> Running() => Live().Where(g => g.activeInHierarchy)
 			.SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled && b.awoken).ToList();
@@ -252,9 +256,7 @@ namespace UnityEngine
 				return false;
 			try
 			{
-				object result = m.Invoke(b, m.GetParameters().Length == 1 ? new[] { arg } : null);
-				if (result is IEnumerator e)
-					Start(b, e, name);
+				m.Invoke(b, m.GetParameters().Length == 1 ? new[] { arg } : null);
 			}
 			catch (TargetInvocationException ex)
 			{
