@@ -191,9 +191,14 @@ public class FrontEndTests : Scene
 	public void TitleWithoutSaveRefusesContinueAndNewGameSavesAFreshGame()
 	{
 		TitleScene.Boot();
+		(Data_Settings.kidsMode, Data_Settings.filter) = (true, 2);
 		var title = TitleScene.Build();
+		Assert.True(title.filter2.enabled && !title.filter1.enabled);
+		Assert.False(title.modeWarning.activeSelf);
 		EngineHost.Press("Submit");
 		EngineHost.Frame();
+		Assert.Equal("• KIDS MODE •", title.modeWarning.GetComponent<TextMesh>().text);
+		Assert.True(title.modeWarning.activeSelf);
 		Assert.Equal(Color.grey, title.options[1].GetComponent<TextMesh>().color);
 		EngineHost.Press("Submit");
 		EngineHost.Run(1.5f);
