@@ -73,8 +73,6 @@ public abstract class Scene : IDisposable
 		throw new ArgumentException(field);
 	}
 
-	protected static T Get<T>(object script, string field) => (T)script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(script);
-
 	protected void Open()
 	{
 		foreach (var go in built)
