@@ -231,11 +231,21 @@ namespace UnityEngine
 				Call(b, "OnEnable", null);
 		}
 
-		internal static void StopRoutines(GameObject g)
+		// OnDisable for each running script of the object and its children, whose coroutines stop; their Invokes stay.
+		internal static void Deactivate(GameObject g)
 		{
+			foreach (var b in Running().Where(b => Under(b, g)))
+				Call(b, "OnDisable", null);
 			foreach (var r in routines)
-				for (Transform t = r.owner.transform; t != null; t = t.parent)
-					r.done |= t.gameObject == g;
+				r.done |= Under(r.owner, g);
+		}
+
+		static bool Under(Component c, GameObject g)
+		{
+			for (Transform t = c.transform; t != null; t = t.parent)
+				if (t.gameObject == g)
+					return true;
+			return false;
 		}
 
 		internal static MethodInfo Find(Type type, string name, int args)

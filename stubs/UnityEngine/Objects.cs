@@ -76,8 +76,8 @@ namespace UnityEngine
 			if (value == selfActive)
 				return;
 			bool was = activeInHierarchy;
-			if (!value)
-				EngineHost.StopRoutines(this);
+			if (!value && was)
+				EngineHost.Deactivate(this);
 			selfActive = value;
 			if (value && !was)
 				Activate();
