@@ -188,11 +188,14 @@ public class FrontEndTests : Scene
 	}
 
 	[Fact]
-	public void TitleWithoutSaveRefusesContinueAndNewGameSavesAFreshGame()
+	public void TitleWithoutSaveOrSteamRefusesContinueAndNewGameSavesAFreshGame()
 	{
 		TitleScene.Boot();
+		UnityEngine.Object.Destroy(GameObject.Find("SteamManager"));
+		EngineHost.Frame();
 		(Data_Settings.kidsMode, Data_Settings.filter) = (true, 2);
 		var title = TitleScene.Build();
+		Assert.Equal(Color.grey, title.version.GetComponent<TextMesh>().color);
 		Assert.True(title.filter2.enabled && !title.filter1.enabled);
 		Assert.False(title.modeWarning.activeSelf);
 		EngineHost.Press("Submit");
