@@ -72,6 +72,15 @@ public class MonsterTests : Stage
 		Assert.Equal(GameObject.Find("Treasures").transform, GameObject.Find("ScoreUp100(Clone)").transform.parent);
 		Hit(crawler.gameObject, "P_Plus");
 		Assert.Equal(100, Score_Controller.currentScoreTotal);
+		crawler.gameObject.SetActive(false);
+		crawler.gameObject.SetActive(true);
+		Hit(crawler.gameObject, "P_Blue");
+		crawler.gameObject.SetActive(false);
+		crawler.gameObject.SetActive(true);
+		Assert.Equal((0.3f, 1f), (crawler.monsterSpeed, crawler.GetComponent<Animator>().speed));
+		(crawler.monsterCanJump, crawler.monsterJumpForce) = (true, 1f);
+		Hit(crawler.gameObject, "MonsterJump");
+		Assert.True(crawler.transform.position.y > 0.1f);
 	}
 
 	[Fact]

@@ -59,6 +59,10 @@ public class Crawler : MonoBehaviour {
 
 
     private void OnEnable() {
+        if (monsterFrosted) {
+            CanJumpAgain();
+            MonsterFrostedReturn();
+        }
         health                                                = mainHealth;
         monsterSpawning                                       = false;
         monsterDamaged                                        = false;
