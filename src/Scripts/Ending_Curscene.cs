@@ -64,8 +64,8 @@ public class Ending_Curscene : MonoBehaviour {
 		text [6].SetActive (false);
 
 		// SORTING LAYER FOR THE FIRST TEXT
-		((Renderer)text [0].GetComponent<MeshRenderer>()).sortingLayerName = "Default";
-		((Renderer)text [0].GetComponent<MeshRenderer>()).sortingOrder = 0;
+		text [0].GetComponent<MeshRenderer>().sortingLayerName = "Default";
+		text [0].GetComponent<MeshRenderer>().sortingOrder = 0;
 
 		// CAMERA CONTROL - GETS FILTER TYPE
 		filterCamera = Data_Settings.filter;

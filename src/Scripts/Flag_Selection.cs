@@ -31,7 +31,7 @@ public class Flag_Selection : MonoBehaviour {
 		column = 0;
 		flagSelected = false;
 		CursorUpdate();
-		((Renderer)cursor.GetComponent<SpriteRenderer>()).enabled = true;
+		cursor.GetComponent<SpriteRenderer>().enabled = true;
 	}
 	
 	// Update is called once per frame
@@ -249,7 +249,7 @@ public class Flag_Selection : MonoBehaviour {
 
 	void FlagSetAndStart () {
 		// TURN OFF CURSOR
-		((Renderer)cursor.GetComponent<SpriteRenderer>()).enabled = false;
+		cursor.GetComponent<SpriteRenderer>().enabled = false;
 
 		// DECLARE LANGUAGE SELECTION
 		if (line == 0 && column == 0) {

@@ -37,7 +37,7 @@ public class NewGameConfirm : MonoBehaviour {
 		filterCamera = Data_Settings.filter;
 
 		// CURSOR INTIALL TURNED ON - TURNS OFF WHEN ONE IS SELCTED - WAITS FOR DELAY TO CHANGE SCENES
-		((Renderer)cursor.GetComponent<SpriteRenderer>()).enabled = true;
+		cursor.GetComponent<SpriteRenderer>().enabled = true;
 		filterActive();
 		CursorUpdate();
 	}
@@ -48,13 +48,13 @@ public class NewGameConfirm : MonoBehaviour {
 			if (cursorPosition <= 0) {
 				// No Go Back - Cancel and back to Title Screen
 				optionsSet = true;
-				((Renderer)cursor.GetComponent<SpriteRenderer>()).enabled = false;
+				cursor.GetComponent<SpriteRenderer>().enabled = false;
 				gameObject.GetComponent<AudioSource> ().PlayOneShot(cursorSFX);
 				Invoke("OptionsSelected", cursorSFX.length);
 			} else if (cursorPosition >= 1) {
 				// Yes Go Next - Go to Next Scene, World Map
 				optionsSet = true;
-				((Renderer)cursor.GetComponent<SpriteRenderer>()).enabled = false;
+				cursor.GetComponent<SpriteRenderer>().enabled = false;
 				gameObject.GetComponent<AudioSource> ().PlayOneShot(cursorSFX);
 				// NEW GAME SAVE RESET FOR NEW PLAYER
 				Data_Settings.playerLivesSaved = 1;
