@@ -102,10 +102,16 @@ public class MonsterTests : Stage
 		Assert.Contains(chaser.jumpAttackSFX, chaser.GetComponent<AudioSource>().played);
 		Assert.True(chaser.transform.position.x < 1.2f);
 
-		Hit(fear, "G_Bomb_Explosion", 0.3f, 0.3f);
-		Assert.True(chaser.health <= 0 || chaser.reverse == chaser.transform.position.x < player.transform.position.x);
-		chaser.health = 2;
-		EngineHost.Run(0.1f);
+		for (int i = 0; i < 600 && chaser.rageMode; i++)
+			EngineHost.Frame();
+		var bomb = Trigger("G_Bomb_Explosion", chaser.transform.position.x + 0.25f, chaser.transform.position.y, 0.05f, 0.05f);
+		Open();
+		EngineHost.Frame();
+		Object.Destroy(bomb);
+		EngineHost.Frame();
+		Assert.True(chaser.rageMode);
+		Assert.Equal(2, chaser.health);
+		Assert.Equal(chaser.transform.position.x < player.transform.position.x, chaser.reverse);
 		Hit(chaser.gameObject, "P_Normal");
 		EngineHost.Run(0.1f);
 		Hit(chaser.gameObject, "P_Normal");
