@@ -25,12 +25,10 @@ public class MonsterTests : Stage
 		return script;
 	}
 
-	Crawler Crawler(float x, GameObject parent = null, bool active = true)
+	Crawler Crawler(float x, GameObject parent = null)
 	{
 		var crawler = Monster<Crawler>("Crawler", x, 0.1f);
 		crawler.transform.parent = parent?.transform;
-		if (!active)
-			crawler.gameObject.SetActive(false);
 		(crawler.mainHealth, crawler.monsterSpeed) = (3, 0.3f);
 		crawler.slowFreeze = Make("SlowFreeze", parent: crawler.gameObject);
 		crawler.slowFreeze.AddComponent<SpriteRenderer>();

@@ -23,7 +23,7 @@ public class Ending_2_Cutscene : MonoBehaviour
     {
         HideScores();
 
-        highscore.GetComponent<TextMesh>().text = (("SCORE: " + Score_Controller.currentScoreTotal.ToString("0000000")));
+        highscore.GetComponent<TextMesh>().text = "SCORE: " + Score_Controller.currentScoreTotal.ToString("0000000");
 
         if(Data_Settings.kidsMode && !Data_Settings.masterMode)
         {
