@@ -102,11 +102,7 @@ public class MonsterTests : Stage
 
 		for (int i = 0; i < 600 && chaser.rageMode; i++)
 			EngineHost.Frame();
-		var bomb = Trigger("G_Bomb_Explosion", chaser.transform.position.x + 0.25f, chaser.transform.position.y, 0.05f, 0.05f);
-		Open();
-		EngineHost.Frame();
-		Object.Destroy(bomb);
-		EngineHost.Frame();
+		Hit(chaser.gameObject, "G_Bomb_Explosion", dx: 0.25f);
 		Assert.True(chaser.rageMode);
 		Assert.Equal(2, chaser.health);
 		Assert.Equal(chaser.transform.position.x < player.transform.position.x, chaser.reverse);

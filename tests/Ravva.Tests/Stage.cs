@@ -166,10 +166,10 @@ public abstract class Stage : Scene
 		(sonar.player, sonar.startSpot) = (player, spot.transform);
 	}
 
-	// A shot, explosion or sonar of the given tag overlapping the target for one physics step, then gone.
-	protected void Hit(GameObject target, string tag, float w = 0.05f, float h = 0.05f)
+	// A shot, explosion or sonar of the given tag overlapping the target (or dx beside it) for one physics step, then gone.
+	protected void Hit(GameObject target, string tag, float w = 0.05f, float h = 0.05f, float dx = 0)
 	{
-		var shot = Trigger(tag, target.transform.position.x, target.transform.position.y, w, h);
+		var shot = Trigger(tag, target.transform.position.x + dx, target.transform.position.y, w, h);
 		Open();
 		EngineHost.Frame();
 		Object.Destroy(shot);
